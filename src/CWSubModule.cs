@@ -17,6 +17,7 @@ namespace CustomWeather
 
         public static void LoadSettings()
         {
+            settings = GlobalSettings<WeatherSettings>.Instance;
         }
 
         public static void GetAtmosphereModel(ref AtmosphereInfo __result, CampaignTime timeOfYear, Vec3 pos)

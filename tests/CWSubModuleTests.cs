@@ -1,3 +1,4 @@
+using MCM.Abstractions.Settings.Base;
 using MCM.Abstractions.Settings.Base.Global;
 using TaleWorlds.CampaignSystem.SandBox.GameComponents.Map;
 using TaleWorlds.Core;
@@ -36,6 +37,14 @@ namespace CustomWeather.Tests
             Assert.InRange(Weather().TimeInfo.Season, 0, 3);
             settings.SeasonChance = 0;
             Assert.Equal(1, Weather().TimeInfo.Season);
+        }
+
+        [Fact]
+        public void SaveLoadsSettings()
+        {
+            CWSubModule.settings = null;
+            settings.OnPropertyChanged(BaseSettings.SaveTriggered);
+            Assert.Same(settings, CWSubModule.settings);
         }
     }
 }
