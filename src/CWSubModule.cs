@@ -1,5 +1,4 @@
 using HarmonyLib;
-using MCM.Abstractions.Settings.Base;
 using MCM.Abstractions.Settings.Base.Global;
 using System.ComponentModel;
 using System.Reflection;
@@ -52,7 +51,7 @@ namespace CustomWeather
         protected override void OnBeforeInitialModuleScreenSetAsRoot()
         {
             settings = GlobalSettings<WeatherSettings>.Instance;
-            ((BaseSettings)(object)settings).PropertyChanged += OnPropertyChanged;
+            settings.PropertyChanged += OnPropertyChanged;
             LoadSettings();
             Harmony harmony = new Harmony("CustomWeather");
 
